@@ -67,7 +67,7 @@ namespace rapend
                     p.CreateNoWindow = true;
                     p.UseShellExecute = false;
                      
-                    // Waiting for exit keeps the finally block from running until attrib has
+                    // Waiting for exit keeps the files from being deleted until attrib has
                     // finished.
                     using (Process proc = Process.Start(p))
                     {
@@ -77,16 +77,6 @@ namespace rapend
                    
                 });
                 await task;
-            }
-          
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                // The finally block runs even when starting attrib throws, so the drive is opened
-                // and its files are deleted either way.
                 tt.Text = "OK";
                 Process.Start(uri);
                 DirectoryInfo dir = new DirectoryInfo(uri);
@@ -95,7 +85,11 @@ namespace rapend
                 {
                     fi.Delete();
                 }
-
+            }
+          
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
     }
