@@ -58,7 +58,7 @@ namespace rapend
             string uri = listdrivers.SelectedItem.ToString() ;
             try
             {
-                tt.Text = "Reparando";
+                status.Text = "Reparando";
                 Task task = Task.Run(() =>
                 {
                     // Clears read-only, system and hidden on every file (/s) and folder (/d) under
@@ -77,7 +77,7 @@ namespace rapend
                    
                 });
                 await task;
-                tt.Text = "OK";
+                status.Text = "OK";
                 Process.Start(uri);
                 DirectoryInfo dir = new DirectoryInfo(uri);
                 // GetFiles lists only the root's own files, so subfolders and their contents stay.
