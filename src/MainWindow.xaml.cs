@@ -54,8 +54,8 @@ namespace rapend
                 return;
             // Drive names come as "E:\". Stripping the backslash gives "E:", so the attrib
             // argument becomes "E:*".
-            string dv = listdrivers.SelectedItem.ToString().Replace("\\", "");
-            string uri = listdrivers.SelectedItem.ToString() ;
+            string drive = listdrivers.SelectedItem.ToString().Replace("\\", "");
+            string root = listdrivers.SelectedItem.ToString() ;
             try
             {
                 status.Text = "Reparando";
@@ -63,7 +63,7 @@ namespace rapend
                 {
                     // Clears read-only, system and hidden on every file (/s) and folder (/d) under
                     // the drive.
-                    ProcessStartInfo p = new ProcessStartInfo("attrib", " -r -s -h /s /d "+dv+"*");
+                    ProcessStartInfo p = new ProcessStartInfo("attrib", " -r -s -h /s /d "+drive+"*");
                     p.CreateNoWindow = true;
                     p.UseShellExecute = false;
                      
@@ -78,8 +78,8 @@ namespace rapend
                 });
                 await task;
                 status.Text = "OK";
-                Process.Start(uri);
-                DirectoryInfo dir = new DirectoryInfo(uri);
+                Process.Start(root);
+                DirectoryInfo dir = new DirectoryInfo(root);
                 // GetFiles lists only the root's own files, so subfolders and their contents stay.
                 foreach (FileInfo fi in dir.GetFiles())
                 {
