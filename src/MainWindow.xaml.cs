@@ -39,8 +39,7 @@ namespace rapend
 
         private void LoadDrivers()
         {
-            DriveInfo[] drives = DriveInfo.GetDrives();
-            foreach(DriveInfo drive in drives)
+            foreach(DriveInfo drive in DriveInfo.GetDrives())
             {
                 // Only a drive named exactly "C:\" is skipped.
                 if(drive.Name != "C:\\")
@@ -59,7 +58,7 @@ namespace rapend
             try
             {
                 status.Text = "Reparando";
-                Task task = Task.Run(() =>
+                await Task.Run(() =>
                 {
                     // Clears read-only, system and hidden on every file (/s) and folder (/d) under
                     // the drive.
@@ -76,12 +75,10 @@ namespace rapend
                     }
                    
                 });
-                await task;
                 status.Text = "OK";
                 Process.Start(root);
-                DirectoryInfo dir = new DirectoryInfo(root);
                 // GetFiles lists only the root's own files, so subfolders and their contents stay.
-                foreach (FileInfo fi in dir.GetFiles())
+                foreach (FileInfo fi in new DirectoryInfo(root).GetFiles())
                 {
                     fi.Delete();
                 }
